@@ -1,68 +1,11 @@
 using System;
+using System.Runtime.InteropServices;
 
 
 namespace Property_Benchmark_Core
 {
-	class ApiModel
+    partial class Program
     {
-        public string name { get; set; }
-        public string pc { get; set; }
-        public string cores { get; set; }
-        public string score { get; set; }
-        public string whichBenchmark { get; set; }
-    }
-	class delAPImodel
-    {
-        public string id { get; set; }
-    }
-	class WriteDataToFile
-    {
-        public string Src { get; set; }
-        public int Counter { get; set; }
-        public void writeDataFunktion()
-        {
-			
-        }
-
-        public void calculateScore(int whichBench, int isOffline)
-		{
-			
-        }
-		
-    
-    }
-    class SendDataToAPIclass
-    {
-        public string Cores { get; set; }
-        public int Score { get; set; }
-        public int WhichBenchmark { get; set; }
-
-        public void sendDataToAPI()
-        {
-
-        }
-    }
-	class CheckAPI
-    {
-        public bool Checkbool()
-        {
-			
-			return true;
-			
-        }
-    }
-    class Program
-    {
-        [System.Runtime.InteropServices.DllImport("user32.dll")]
-        public static extern int DeleteMenu(IntPtr hMenu, int nPosition, int wFlags);
-
-        public const int SC_CLOSE = 0xF060;
-
-        public const int SC_MINIMIZE = 0xF020;
-
-        public const int SC_MAXIMIZE = 0xF030;
-
-        public const int SC_SIZE = 0xF000;
         static int Main(string[] args)
         {
 			int score = 0;
@@ -111,6 +54,18 @@ namespace Property_Benchmark_Core
 				// Any exception discards the whole result, including cores already counted.
 				score = 0;
 			}
+
+			//the console window keeps its size and cannot be closed by mistake (only Windows has user32)
+			if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
+			{
+				IntPtr systemMenu = GetSystemMenu(GetConsoleWindow(), false);
+				DeleteMenu(systemMenu, SC_CLOSE, MF_BYCOMMAND);
+				DeleteMenu(systemMenu, SC_MINIMIZE, MF_BYCOMMAND);
+				DeleteMenu(systemMenu, SC_MAXIMIZE, MF_BYCOMMAND);
+				DeleteMenu(systemMenu, SC_SIZE, MF_BYCOMMAND);
+			}
+
+			checkFolderandConnection();
 			
             WriteDataToFile data = new WriteDataToFile();
 			data.Src = "Property_Benchmark_Core";

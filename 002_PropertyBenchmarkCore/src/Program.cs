@@ -27,7 +27,7 @@ namespace Property_Benchmark_Core
         public string id { get; set; }
     }
 
-    class Program
+    partial class Program
     {
         private const int MF_BYCOMMAND = 0x00000000;
         public const int SC_CLOSE = 0xF060;
@@ -55,19 +55,19 @@ namespace Property_Benchmark_Core
 
             int isOffline = 1;
             //BenchFile file path
-            string folderBenchFile2 = @"C:\Property_Benchmark";
+            string folderBenchFile2 = @"C:/Property_Benchmark";
 
             //BenchFile file path
-            string folderBenchFile = @"C:\Property_Benchmark\Fibonacci";
-            string folderBenchFile3 = @"C:\Property_Benchmark\Faculty";
-            string folderBenchFile4 = @"C:\Property_Benchmark\Multicore_Benchmark";
-            string folderBenchFile5 = @"C:\Property_Benchmark\Hard_drive_Benchmark";
+            string folderBenchFile = @"C:/Property_Benchmark/Fibonacci";
+            string folderBenchFile3 = @"C:/Property_Benchmark/Faculty";
+            string folderBenchFile4 = @"C:/Property_Benchmark/Multicore_Benchmark";
+            string folderBenchFile5 = @"C:/Property_Benchmark/Hard_drive_Benchmark";
 
             //Ergebniss file vorhanden
-            string resultBench = @"C:\Property_Benchmark\results";
+            string resultBench = @"C:/Property_Benchmark/results";
 
             //enthält die txt datei mit den user daten
-            string tempFile = @"C:\Property_Benchmark\temp";
+            string tempFile = @"C:/Property_Benchmark/temp";
 
             //user filepath
             string tempFile2 = @"C:/Property_Benchmark/temp/user.txt";
