@@ -6,7 +6,7 @@ namespace Property_Benchmark_Core
 {
     class CheckAPI
     {
-        private String apiUrl = "https://benchmark-api.example/api/Benchmark/Check";
+        private String apiUrl = Program.apiAddress + "/api/Benchmark/Check";
 
         /// <summary>
         /// Returns true only when POSTing an empty JSON object gets status 200.

@@ -35,6 +35,9 @@ namespace Property_Benchmark_Core
         public const int SC_MAXIMIZE = 0xF030;
         public const int SC_SIZE = 0xF000;
 
+        //address of the benchmark API, the setting PROPERTY_BENCHMARK_API points it elsewhere
+        public static string apiAddress = Environment.GetEnvironmentVariable("PROPERTY_BENCHMARK_API") ?? "https://benchmark-api.example";
+
         [DllImport("user32.dll")]
         public static extern int DeleteMenu(IntPtr hMenu, int nPosition, int wFlags);
 
@@ -151,7 +154,7 @@ namespace Property_Benchmark_Core
                     {
                         Console.WriteLine ("Enter Now");
                         int v = Convert.ToInt32(Console.ReadLine());
-                        HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create("https://benchmark-api.example/api/PropertyBenchmark/Delete?id=" + v);
+                        HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(apiAddress + "/api/PropertyBenchmark/Delete?id=" + v);
                         httpWebRequest.Method = "DELETE";
 
                         if (((HttpWebResponse)httpWebRequest.GetResponse()).StatusCode == HttpStatusCode.OK)

@@ -49,7 +49,7 @@ namespace Property_Benchmark_Core
 
             sr.Close();
 
-            String apiUrl = "https://benchmark-api.example/api/Benchmark/NewEntry";
+            String apiUrl = Program.apiAddress + "/api/Benchmark/NewEntry";
 
             try
             {
