@@ -414,7 +414,7 @@ namespace Property_Benchmark_Core
                 //Write Time into txt
                 WriteDataToFile writeTime = new WriteDataToFile();
 
-                long value = stopWatchFibo.ElapsedTicks;
+                long value = stopWatchFibo.Elapsed.Ticks;
 
                 //writing source data
                 writeTime.Src = Convert.ToString(value);
@@ -550,7 +550,7 @@ namespace Property_Benchmark_Core
             //hier endlich mit dem set und get the ticks reinschreiben
             WriteDataToFile writeTemp9 = new WriteDataToFile();
 
-            long value = stopWatchF.ElapsedTicks;
+            long value = stopWatchF.Elapsed.Ticks;
 
             writeTemp9.Src = Convert.ToString(value);
             writeTemp9.Counter = counterInt;
@@ -605,7 +605,7 @@ namespace Property_Benchmark_Core
             int whichBench = 7;
 
             //when 1 than no permission to continue, bc 1 core has no power
-            int proccessorCount = Convert.ToInt32(Environment.GetEnvironmentVariable("NUMBER_OF_PROCESSORS"));
+            int proccessorCount = Environment.ProcessorCount;
 
             //tell the user something dosent work the way it should
             if (proccessorCount == 1)
@@ -657,7 +657,7 @@ namespace Property_Benchmark_Core
             WriteDataToFile writeTemp8 = new WriteDataToFile();
 
             //divided by 10
-            long value8 = sw.ElapsedTicks / 10;
+            long value8 = sw.Elapsed.Ticks / 10;
 
             writeTemp8.Src = Convert.ToString(value8);
             writeTemp8.Counter = counterInt;
@@ -944,7 +944,7 @@ namespace Property_Benchmark_Core
             WriteDataToFile writeTemp7 = new WriteDataToFile();
 
             //time in miniutes because write = read
-            double timeSeconds = (double)((Convert.ToInt64(sw.ElapsedTicks)) / 600000000d) * 60;
+            double timeSeconds = (double)((Convert.ToInt64(sw.Elapsed.Ticks)) / 600000000d) * 60;
 
             //just for getting clear cursor
             Console.WriteLine("");
@@ -1062,7 +1062,7 @@ namespace Property_Benchmark_Core
             BigInteger y = BigInteger.Parse("1");
             int repeatingArthimetic = 80000;
             int score = 0;
-            int cpuCores = Convert.ToInt32(Environment.GetEnvironmentVariable("NUMBER_OF_PROCESSORS"));
+            int cpuCores = Environment.ProcessorCount;
             Stopwatch stopbench = new Stopwatch();
 
             //console cleaned
@@ -1085,7 +1085,7 @@ namespace Property_Benchmark_Core
                     }
                 });
                 stopbench.Stop();
-                double benchTimeinSeconds = (double)((Convert.ToInt64(stopbench.ElapsedTicks)) / 600000000d) * 60;
+                double benchTimeinSeconds = (double)((Convert.ToInt64(stopbench.Elapsed.Ticks)) / 600000000d) * 60;
                 score = Convert.ToInt32(ParallelCalculations * repeatingArthimetic / benchTimeinSeconds);
 
                 int benchTimeinSeconds2 = Convert.ToInt32(benchTimeinSeconds);

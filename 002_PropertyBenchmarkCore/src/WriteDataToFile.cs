@@ -26,7 +26,7 @@ namespace Property_Benchmark_Core
             if (Counter == 0)
             {
                 //how many tasks were done in parallel
-                string ProcessorCount = Environment.GetEnvironmentVariable("NUMBER_OF_PROCESSORS");
+                string ProcessorCount = Convert.ToString(Environment.ProcessorCount);
 
                 //first writing in file
                 File.Delete(StrPath2);
@@ -80,7 +80,7 @@ namespace Property_Benchmark_Core
             }
 
             //is to much mathematical values, but easier and more compatible (with other stuff)
-            double processorCountDoble = Convert.ToInt32(Environment.GetEnvironmentVariable("NUMBER_OF_PROCESSORS"));
+            double processorCountDoble = Environment.ProcessorCount;
             double value2 = Convert.ToInt64(value);
             double benchWeight = 0;
             bool hDrive = false;
