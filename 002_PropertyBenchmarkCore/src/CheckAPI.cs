@@ -28,7 +28,7 @@ namespace Property_Benchmark_Core
                 }
 
                 // Error statuses make GetResponse throw, and the catch turns that into false.
-                var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                using var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
                 if (httpResponse.StatusCode == HttpStatusCode.OK)
                 {

@@ -153,11 +153,23 @@ namespace Property_Benchmark_Core
                     if (username == "root" && pcname == "root")
                     {
                         Console.WriteLine ("Enter Now");
-                        int v = Convert.ToInt32(Console.ReadLine());
+                        Int32.TryParse(Console.ReadLine(), out int v);
                         HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(apiAddress + "/api/PropertyBenchmark/Delete?id=" + v);
                         httpWebRequest.Method = "DELETE";
 
-                        if (((HttpWebResponse)httpWebRequest.GetResponse()).StatusCode == HttpStatusCode.OK)
+                        bool deleted;
+                        try
+                        {
+                            using var response = (HttpWebResponse)httpWebRequest.GetResponse();
+                            deleted = response.StatusCode == HttpStatusCode.OK;
+                        }
+                        catch (WebException)
+                        {
+                            //error statuses and a missing answer come as an exception
+                            deleted = false;
+                        }
+
+                        if (deleted)
                         {
                             Console.WriteLine ("Done!");
                             Console.ReadLine();
@@ -1072,16 +1084,17 @@ namespace Property_Benchmark_Core
             if (Int32.TryParse(howMuchTasks, out int ParallelCalculations) & (ParallelCalculations > 9 && ParallelCalculations <= 400))
             {
                 Console.WriteLine(" Server Benchmark starting...");
-                Task.Delay(345);
+                Task.Delay(345).Wait();
                 Console.Clear();
                 Console.WriteLine(" Server Benchmark is running");
                 stopbench.Start();
 
                 Parallel.For(0, ParallelCalculations, i =>
                 {
+                    BigInteger taskY = y;
                     for (int x = 1; x <= repeatingArthimetic; x++)
                     {
-                        y *= x;
+                        taskY *= x;
                     }
                 });
                 stopbench.Stop();

@@ -78,7 +78,7 @@ namespace Property_Benchmark_Core
 
                 // GetResponse throws on error statuses, so those reach the catch. A success status
                 // other than 200 prints nothing.
-                var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
+                using var httpResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
                 if (httpResponse.StatusCode == HttpStatusCode.OK)
                 {

@@ -18,7 +18,6 @@ app.MapPost("/api/Benchmark/NewEntry", (Dictionary<string, string> entry) =>
     return Results.Ok();
 });
 
-// an unknown id gets 204 No Content: the program reads a success other than 200 as "Dosent Work"
-app.MapDelete("/api/PropertyBenchmark/Delete", (int id) => entries.TryRemove(id, out _) ? Results.Ok() : Results.NoContent());
+app.MapDelete("/api/PropertyBenchmark/Delete", (int id) => entries.TryRemove(id, out _) ? Results.Ok() : Results.NotFound());
 
 app.Run();

@@ -23,9 +23,9 @@ namespace Property_Benchmark_Core.Tests
 
         static string WrittenOut(string folder, string file) => File.ReadAllText(Path.Combine(folder, "C:/Property_Benchmark", file)).Split("written out:\n")[1].Trim();
 
-        static void AssertUpload(ApiStub api, string cores, string score, string whichBenchmark)
+        static void AssertUpload(ApiStub api, string cores, string score, string whichBenchmark, int id = 1)
         {
-            var entry = api.Entry(1);
+            var entry = api.Entry(id);
             Assert.Equal("Ada", entry["name"]);
             Assert.Equal("Box", entry["pc"]);
             Assert.Equal(cores, entry["cores"]);
@@ -104,12 +104,14 @@ namespace Property_Benchmark_Core.Tests
             string folder = ProgramRun.NewFolder();
             var wall = Stopwatch.StartNew();
 
-            string output = RunOnline(api, folder, "5\n10\n\n");
+            string output = RunOnline(api, folder, "2\n\n5\n10\n\n");
 
+            // each task multiplies up to 80000 on its own, so ten take less than ten times 100000!
+            double facultySeconds = TimeSpan.Parse(Printed(output, "Time for calculating: (\\S+)")).TotalSeconds;
             string operations = Printed(output, " Your CPU handles (\\d+) operations per second");
-            Assert.InRange(10 * 80000 / double.Parse(operations), 0, wall.Elapsed.TotalSeconds);
+            Assert.InRange(10 * 80000 / double.Parse(operations), 0, Math.Min(wall.Elapsed.TotalSeconds, 10 * facultySeconds));
             Assert.Contains(" Your CPU has " + Cores + " cores", output);
-            AssertUpload(api, Cores, operations, "5");
+            AssertUpload(api, Cores, operations, "5", 2);
         }
 
         [Fact]
