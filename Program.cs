@@ -58,52 +58,52 @@ namespace Property_Benchmark_Core
 
             int isOffline = 1;
             //BenchFile file path
-            string folderBenchFile2 = @"C:/Property_Benchmark";
+            string folderBench = @"C:/Property_Benchmark";
 
             //BenchFile file path
-            string folderBenchFile = @"C:/Property_Benchmark/Fibonacci";
-            string folderBenchFile3 = @"C:/Property_Benchmark/Faculty";
-            string folderBenchFile4 = @"C:/Property_Benchmark/Multicore_Benchmark";
-            string folderBenchFile5 = @"C:/Property_Benchmark/Hard_drive_Benchmark";
+            string folderFibonacci = @"C:/Property_Benchmark/Fibonacci";
+            string folderFaculty = @"C:/Property_Benchmark/Faculty";
+            string folderMulticore = @"C:/Property_Benchmark/Multicore_Benchmark";
+            string folderHardDrive = @"C:/Property_Benchmark/Hard_drive_Benchmark";
 
             //Ergebniss file vorhanden
             string resultBench = @"C:/Property_Benchmark/results";
 
             //enthält die txt datei mit den user daten
-            string tempFile = @"C:/Property_Benchmark/temp";
+            string tempFolder = @"C:/Property_Benchmark/temp";
 
             //user filepath
-            string tempFile2 = @"C:/Property_Benchmark/temp/user.txt";
+            string userFile = @"C:/Property_Benchmark/temp/user.txt";
 
 
             Console.WriteLine(" Loading data...");
             Thread.Sleep(400);
 
             //BenchFile
-            if (!Directory.Exists(folderBenchFile2))
+            if (!Directory.Exists(folderBench))
             {
-                Directory.CreateDirectory(folderBenchFile2);
+                Directory.CreateDirectory(folderBench);
             }
 
             //BenchFile
-            if (!Directory.Exists(folderBenchFile))
+            if (!Directory.Exists(folderFibonacci))
             {
-                Directory.CreateDirectory(folderBenchFile);
+                Directory.CreateDirectory(folderFibonacci);
             }
             //BenchFile
-            if (!Directory.Exists(folderBenchFile3))
+            if (!Directory.Exists(folderFaculty))
             {
-                Directory.CreateDirectory(folderBenchFile3);
+                Directory.CreateDirectory(folderFaculty);
             }
             //BenchFile
-            if (!Directory.Exists(folderBenchFile4))
+            if (!Directory.Exists(folderMulticore))
             {
-                Directory.CreateDirectory(folderBenchFile4);
+                Directory.CreateDirectory(folderMulticore);
             }
             //BenchFile
-            if (!Directory.Exists(folderBenchFile5))
+            if (!Directory.Exists(folderHardDrive))
             {
-                Directory.CreateDirectory(folderBenchFile5);
+                Directory.CreateDirectory(folderHardDrive);
             }
 
             //Ergebniss file vorhanden
@@ -113,13 +113,13 @@ namespace Property_Benchmark_Core
             }
 
             //ordner erstellen, wenn es diesen nicht gibt
-            if (!Directory.Exists(tempFile))
+            if (!Directory.Exists(tempFolder))
             {
-                Directory.CreateDirectory(tempFile);
+                Directory.CreateDirectory(tempFolder);
             }
 
-            CheckAPI getBool = new CheckAPI();
-            bool check = getBool.Checkbool();
+            CheckAPI checkApi = new CheckAPI();
+            bool check = checkApi.Checkbool();
 
             if (check)
             {
@@ -129,13 +129,13 @@ namespace Property_Benchmark_Core
                 Console.WriteLine(" Connection to the API was successful!");
                 Thread.Sleep(1200);
                 Console.Clear();
-                if (File.Exists(tempFile2))
+                if (File.Exists(userFile))
                 {
                     string str;
                     string username = "";
                     string pcname = "";
                     int counter = 0;
-                    StreamReader sr = new StreamReader(tempFile2);
+                    StreamReader sr = new StreamReader(userFile);
                     while ((str = sr.ReadLine()) != null)
                     {
                         if (counter == 0)
@@ -173,14 +173,14 @@ namespace Property_Benchmark_Core
                         {
                             Console.WriteLine ("Done!");
                             Console.ReadLine();
-                            File.Delete(@"C:/Property_Benchmark/temp/user.txt");
+                            File.Delete(userFile);
                             checkFolderandConnection();
                         }
                         else
                         {
                             Console.WriteLine ("Dosent Work");
                             Console.ReadLine();
-                            File.Delete(@"C:/Property_Benchmark/temp/user.txt");
+                            File.Delete(userFile);
                             checkFolderandConnection();
                         }
                     }
@@ -195,7 +195,7 @@ namespace Property_Benchmark_Core
                     else
                     {
                         //file to delted 
-                        File.Delete(@"C:/Property_Benchmark/temp/user.txt");
+                        File.Delete(userFile);
                         //check again - User is newLy ceeate at this point
                         checkFolderandConnection();
                     }
@@ -205,8 +205,8 @@ namespace Property_Benchmark_Core
                 Console.WriteLine(" Please give yourself a name so that you can join the Hall of Fame");
                 Console.WriteLine("");
                 //get 1s user Input
-                string username1 = Console.ReadLine();
-                if (username1 == "")
+                string newUsername = Console.ReadLine();
+                if (newUsername == "")
                 {
                     Console.WriteLine(" The field cannot be empty!");
                     Console.WriteLine(" Please try again");
@@ -216,8 +216,8 @@ namespace Property_Benchmark_Core
                 Console.WriteLine("");
                 Console.WriteLine(" Please give your PC a name so that you can find it in the online overview");
                 Console.WriteLine("");
-                string username2 = Console.ReadLine();
-                if (username2 == "")
+                string newPcname = Console.ReadLine();
+                if (newPcname == "")
                 {
                     Console.WriteLine(" The field cannot be empty!");
                     Console.WriteLine(" Please try again");
@@ -228,20 +228,20 @@ namespace Property_Benchmark_Core
                 isOffline = 0;
 
                 //user file not existing
-                if (!File.Exists(tempFile2))
+                if (!File.Exists(userFile))
                 {
                     //Creat new user file
-                    File.Create(tempFile2).Close();
+                    File.Create(userFile).Close();
                 }
-                File.Delete(tempFile2);
+                File.Delete(userFile);
                 //creat user file
-                File.Create(tempFile2).Close();
+                File.Create(userFile).Close();
 
                 //get userdata, to write in the iniziated file
-                StreamWriter sw = new StreamWriter(tempFile2);
-                sw.WriteLine(username1);
+                StreamWriter sw = new StreamWriter(userFile);
+                sw.WriteLine(newUsername);
                 sw.Close();
-                File.AppendAllText(tempFile2, username2 + Environment.NewLine);
+                File.AppendAllText(userFile, newPcname + Environment.NewLine);
 
                 start(isOffline);
             }
@@ -901,7 +901,7 @@ namespace Property_Benchmark_Core
             }
 
         }
-        static void hardDriveBench(int whichBench, int intBench, int nummberForScore, int isOffline)
+        static void hardDriveBench(int whichBench, int intBench, int numberForScore, int isOffline)
         {
 
             //for benchmark
@@ -963,9 +963,9 @@ namespace Property_Benchmark_Core
 
             //470 mb in 1 sekunde abschreiben * 20 (arbeitslast) * 353 = 827600 (filesize in mb) sek
 
-            double hardDriveMhz = (double)(whichBench * 20 * 352 / timeSeconds);
+            double hardDriveSpeed = (double)(whichBench * 20 * 352 / timeSeconds);
 
-            int hardDriveMhz2 = Convert.ToInt32(hardDriveMhz);
+            int hardDriveMhz2 = Convert.ToInt32(hardDriveSpeed);
 
             writeTemp7.Src = Convert.ToString(hardDriveMhz2);
             writeTemp7.Counter = 0;
@@ -979,7 +979,7 @@ namespace Property_Benchmark_Core
             Console.WriteLine(string.Format("Time needed: {0}", sw.Elapsed));
             Console.WriteLine("");
 
-            Console.WriteLine(string.Format("Disc speed: {0} GB/s", hardDriveMhz));
+            Console.WriteLine(string.Format("Disc speed: {0} GB/s", hardDriveSpeed));
             Console.WriteLine("");
 
             Console.WriteLine(" Saving data...");
@@ -990,7 +990,7 @@ namespace Property_Benchmark_Core
             //the number of benchmark
 
 
-            int whichBench2 = nummberForScore;
+            int whichBench2 = numberForScore;
             //pass which benchmark
             writeTemp7.calculateScore(whichBench2, isOffline);
 
@@ -1140,11 +1140,11 @@ namespace Property_Benchmark_Core
         static void writeToTxtFile(string fileContent, string whichOne, int intBench, int isOffline)
         {
             //txt creation on startpath in drive C
-            StreamWriter doosX = File.CreateText("C:" + whichOne + intBench.ToString() + ".txt");
+            StreamWriter streamWriter = File.CreateText("C:" + whichOne + intBench.ToString() + ".txt");
 
-            doosX.WriteLine(fileContent);
+            streamWriter.WriteLine(fileContent);
 
-            doosX.Close();
+            streamWriter.Close();
 
             Console.WriteLine(string.Format(" Datei gespeicher in C:{0}{1}.txt", whichOne, intBench));
         }
