@@ -418,7 +418,7 @@ namespace Property_Benchmark_Core
                 //string to write in file
                 string fileContent = string.Format("Time for calculating: {0}.\n" +
                     "Benchmark: {1}.\n" +
-                    "Summarized: " + Convert.ToString(a.ToString("E", CultureInfo.InvariantCulture)) + "\n" +
+                    "Summarized: " + a.ToString("E", CultureInfo.InvariantCulture) + "\n" +
                     "written out:\n{2}", stopWatchFibo.Elapsed, whichBench, a.ToString());
 
                 //writen in file
@@ -528,7 +528,7 @@ namespace Property_Benchmark_Core
                 {
                     Console.Clear();
                     Console.WriteLine(" Bitte Warten!");
-                    Console.WriteLine((stopWatchF.Elapsed));
+                    Console.WriteLine(stopWatchF.Elapsed);
                 }
 
 
@@ -548,7 +548,7 @@ namespace Property_Benchmark_Core
             //Text to write
             string fileContent = string.Format("Time for calculating: {0}.\n" +
                 "Benchmark: {1}.\n" +
-                "Summarized: " + Convert.ToString(y.ToString("E", CultureInfo.InvariantCulture)) + "\n" +
+                "Summarized: " + y.ToString("E", CultureInfo.InvariantCulture) + "\n" +
                 "written out:\n{2}", stopWatchF.Elapsed, whichBench, y.ToString());
 
             //ausgabe der zeit in einem file zum messen.
@@ -787,7 +787,7 @@ namespace Property_Benchmark_Core
                 //textes to write
                 string fileContent = string.Format("Time for calculating: {0}.\n" +
         "Benchmark: Multicore.\n" +
-        "Summarized: " + Convert.ToString(a.ToString("E", CultureInfo.InvariantCulture)) + "\n" +
+        "Summarized: " + a.ToString("E", CultureInfo.InvariantCulture) + "\n" +
         "written out:\n{2}", stopWatch.Elapsed, counterInt, a.ToString());
 
 
@@ -956,18 +956,16 @@ namespace Property_Benchmark_Core
             WriteDataToFile writeTemp7 = new WriteDataToFile();
 
             //time in miniutes because write = read
-            double timeSeconds = (double)((Convert.ToInt64(sw.Elapsed.Ticks)) / 600000000d) * 60;
+            double timeSeconds = sw.Elapsed.Ticks / 600000000d * 60;
 
             //just for getting clear cursor
             Console.WriteLine("");
 
             //470 mb in 1 sekunde abschreiben * 20 (arbeitslast) * 353 = 827600 (filesize in mb) sek
 
-            double hardDriveSpeed = (double)(whichBench * 20 * 352 / timeSeconds);
+            double hardDriveSpeed = whichBench * 20 * 352 / timeSeconds;
 
-            int hardDriveMhz2 = Convert.ToInt32(hardDriveSpeed);
-
-            writeTemp7.Src = Convert.ToString(hardDriveMhz2);
+            writeTemp7.Src = Convert.ToString(Convert.ToInt32(hardDriveSpeed));
             writeTemp7.Counter = 0;
 
             writeTemp7.writeDataFunktion();
@@ -990,9 +988,8 @@ namespace Property_Benchmark_Core
             //the number of benchmark
 
 
-            int whichBench2 = numberForScore;
             //pass which benchmark
-            writeTemp7.calculateScore(whichBench2, isOffline);
+            writeTemp7.calculateScore(numberForScore, isOffline);
 
 
             writeToTxtFile(string.Format("Time for moving files: {0}.\n" +
@@ -1098,14 +1095,12 @@ namespace Property_Benchmark_Core
                     }
                 });
                 stopbench.Stop();
-                double benchTimeinSeconds = (double)((Convert.ToInt64(stopbench.Elapsed.Ticks)) / 600000000d) * 60;
+                double benchTimeinSeconds = stopbench.Elapsed.Ticks / 600000000d * 60;
                 score = Convert.ToInt32(ParallelCalculations * repeatingArthimetic / benchTimeinSeconds);
-
-                int benchTimeinSeconds2 = Convert.ToInt32(benchTimeinSeconds);
 
                 Console.Clear();
                 Console.WriteLine();
-                Console.WriteLine(" Time in seconds: " + benchTimeinSeconds2.ToString());
+                Console.WriteLine(" Time in seconds: " + Convert.ToInt32(benchTimeinSeconds).ToString());
                 Console.WriteLine(string.Format(" Your CPU handles {0} operations per second ", score));
                 Console.WriteLine(" Your average CPU clock was " + (score / cpuCores).ToString());
                 Console.WriteLine(string.Format(" Your CPU has {0} cores", cpuCores));

@@ -81,7 +81,7 @@ namespace Property_Benchmark_Core
 
             //is to much mathematical values, but easier and more compatible (with other stuff)
             double processorCountDoble = Environment.ProcessorCount;
-            double value2 = Convert.ToInt64(value);
+            double value2 = value;
             double benchWeight = 0;
             bool hDrive = false;
 
@@ -121,17 +121,14 @@ namespace Property_Benchmark_Core
                 
                 //calculating the result in timeneeded, has to fit the H300 value 
                 finalScore = ((100000000 - (value2)) / 1000000 / benchWeight);
-                long finalScore2 = (Convert.ToInt64(finalScore));
-
-
-                Console.WriteLine(string.Format(" The final score is {0}", finalScore2));
+                Console.WriteLine(string.Format(" The final score is {0}", Convert.ToInt64(finalScore)));
                 File.Delete(StrPath2);
                 //end the text file
                 //set the right core count
                 whichCPU = Convert.ToString(processorCountDoble);
             } else
             {
-                finalScore = Convert.ToDouble(value2);
+                finalScore = value2;
 
                 if (value2 < 400) {
                     whichCPU = @"HDD";
